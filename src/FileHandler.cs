@@ -31,7 +31,7 @@ namespace RalneTec
 
         public static string GetAssumedPath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "My Games\\Rocket League\\TAGame\\Config");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "My Games", "Rocket League", "TAGame", "Config");
         }
 
         public static string TryGetAutoInstallPath()
@@ -151,7 +151,7 @@ namespace RalneTec
                 {
                     var vars = valRx.Matches(line);
 
-                    if (vars[0].Value.Equals(targetVar) && vars[1].Value.Equals(ScreenResolution.ToString()))
+                    if (vars[0].Value.Equals(targetVar) && (vars[1].Value.Equals(ScreenResolution.ToString()) || vars[1].Value.Equals((ScreenResolution * 2).ToString())))
                     {
                         Console.WriteLine(line);
                         Console.WriteLine("Found Resolution: " + vars[1].Value);
@@ -160,6 +160,7 @@ namespace RalneTec
                 }
             }
             reader.Close();
+            CurrentMode = target / ScreenResolution;
             return target;
         }
 
