@@ -202,7 +202,7 @@ namespace RalneTec
             // Resolution check living here to play nice with custom Form design
             if(Screen.AllScreens.Length < 2 && !Personality.SingleMonitor())
             {
-                Application.Exit();
+                Environment.Exit(0);
             }
 
             Screen lastScreen = null;
@@ -275,13 +275,13 @@ namespace RalneTec
 
         private void ChangeMode(int OverrideValue = 0, bool CallSwap = true, bool CheckMissingFile = true, bool MissingFile = false)
         {
-            singlePlayerMode = (OverrideValue == 1) ? true : (OverrideValue == 0) ? !singlePlayerMode : false;
-
             if (CallSwap && FileHandler.RocketLeagueProcessOpen())
             {
                 Personality.AskCloseRocketLeague();
                 return;
             }
+
+            singlePlayerMode = (OverrideValue == 1) ? true : (OverrideValue == 0) ? !singlePlayerMode : false;
 
             if(!FileHandler.CanSwapMode() && CheckMissingFile)
             {
