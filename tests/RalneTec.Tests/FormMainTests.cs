@@ -1,5 +1,6 @@
 using RalneTec.Properties;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -38,16 +39,16 @@ namespace RalneTec.Tests
         public void UpdateRightAfterStartReplacesShownModeFile()
         {
             string folder = FileHandlerTests.MakeGameFolder(2);
-            string game = System.IO.Path.Combine(folder, AppConstants.TARGET_FILENAME);
+            string game = Path.Combine(folder, AppConstants.TARGET_FILENAME);
 
             using (FormMain form = new FormMain())
             {
-                System.IO.File.AppendAllText(game, "\nChanged=True");
+                File.AppendAllText(game, "\nChanged=True");
                 FileHandler.UpdateMode();
             }
 
-            Assert.Equal(System.IO.File.ReadAllText(game), System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "RalneTecS", AppConstants.SPLITUSER_FILENAME)));
-            Assert.DoesNotContain("Changed", System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "RalneTecS", AppConstants.SINGLEUSER_FILENAME)));
+            Assert.Equal(File.ReadAllText(game), File.ReadAllText(Path.Combine(folder, "RalneTecS", AppConstants.SPLITUSER_FILENAME)));
+            Assert.DoesNotContain("Changed", File.ReadAllText(Path.Combine(folder, "RalneTecS", AppConstants.SINGLEUSER_FILENAME)));
         }
 
         [Fact]
