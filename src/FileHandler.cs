@@ -233,6 +233,10 @@ namespace RalneTec
         {
             string target = Path.Combine(Settings.Default.RocketLeaguePath, AppConstants.TARGET_FILENAME);
             string targetMode = GetFileFromPlayerCount(CurrentMode);
+            if (string.IsNullOrEmpty(targetMode))
+            {
+                return false;
+            }
 
             File.Delete(targetMode);
             File.Copy(target, targetMode);

@@ -257,7 +257,7 @@ namespace RalneTec
                     FileHandler.SetRocketLeagueFolder(autoPath);
 
                     FileHandler.Initialize();
-                    FileHandler.CreateScreenFiles(1920);
+                    FileHandler.CreateScreenFiles(Screen.PrimaryScreen.Bounds.Width);
                     ChangeMode(1);
                 }
                 else

@@ -1,6 +1,7 @@
 using RalneTec.Properties;
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -88,6 +89,10 @@ namespace RalneTec.Tests
 
             Assert.Equal(Read(folder, AppConstants.TARGET_FILENAME), Read(folder, "RalneTecS/" + AppConstants.SINGLEUSER_FILENAME));
             Assert.DoesNotContain("Changed", Read(folder, "RalneTecS/" + AppConstants.SPLITUSER_FILENAME));
+
+            // A game file that is neither mode of a 1280 wide screen leaves no mode to update
+            FileHandler.GetCurrentResX(Path.Combine(folder, AppConstants.TARGET_FILENAME), 1280);
+            Assert.False(FileHandler.UpdateMode());
         }
 
         [Fact]
@@ -105,6 +110,21 @@ namespace RalneTec.Tests
                 Assert.Null(FileHandler.TryGetAutoInstallPath());
                 File.WriteAllText(Path.Combine(assumed, AppConstants.TARGET_FILENAME), sample);
                 Assert.Equal(assumed, FileHandler.TryGetAutoInstallPath());
+
+                // TRY AUTO INSTALL, answered Yes, makes the files for the primary screen's width
+                using (FormMain form = new FormMain())
+                {
+                    Timer answer = new Timer();
+                    answer.Tick += delegate
+                    {
+                        answer.Stop();
+                        Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.Yes;
+                    };
+                    answer.Start();
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Controls["buttonTryAutoInstall"], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                    Assert.Equal("SINGLE", form.Controls["labelModeName"].Text);
+                }
+                Assert.Contains("ResX=" + Screen.PrimaryScreen.Bounds.Width, Read(assumed, AppConstants.TARGET_FILENAME));
             }
             finally
             {
