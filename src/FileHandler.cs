@@ -8,10 +8,10 @@ namespace RalneTec
 {
     class FileHandler
     {
-        private static string stringPattern = @"\b(\w+=\w+)";
-        private static string stringPattern2 = @"\w+";
-        private static Regex varRx = new Regex(stringPattern);
-        private static Regex valRx = new Regex(stringPattern2);
+        private static string varPattern = @"\b(\w+=\w+)";
+        private static string valPattern = @"\w+";
+        private static Regex varRx = new Regex(varPattern);
+        private static Regex valRx = new Regex(valPattern);
         private static int CurrentMode = 0;
         private static string storagePath;
 
