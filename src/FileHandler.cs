@@ -203,7 +203,7 @@ namespace RalneTec
             string singlePath = Path.Combine(storagePath, AppConstants.SINGLEUSER_FILENAME);
             string duoPath = Path.Combine(storagePath, AppConstants.SPLITUSER_FILENAME);
 
-            return File.Exists(target) && File.Exists(singlePath) && File.Exists(duoPath) ? true : false;
+            return File.Exists(target) && File.Exists(singlePath) && File.Exists(duoPath);
         }
 
         public static bool SwapModeFile(int PlayerCount)
